@@ -83,6 +83,7 @@ namespace GarnoBex
                 }
 
                 Shutdown();
+                return;
             }
 
             foreach (string s in e.Args)
