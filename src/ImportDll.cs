@@ -611,11 +611,29 @@ namespace GarnoBex
         /// <summary>
         /// Set the pen color of pen.
         /// </summary>
-        public int SetPenColor(uint R, uint G, uint B)
+        public int SetPenColor(DEVICE_TYPE_ID DeviceId, uint R, uint G, uint B)
         {
-            // The target is always the PPL398 device, and no device id is accepted. Colour
-            // components are passed to the SDK as they are, with no range check here.
-            return PPL398_SetPenColor(DEVICE_TYPE_ID.PPL398_DEVICE, R, G, B);
+            // Colour components are passed to the SDK as they are, with no range check here. The
+            // PPL500 imports no pen colour call, so it returns -1 like an unknown id.
+            switch (DeviceId)
+            {
+                case DEVICE_TYPE_ID.PPL398_DEVICE:
+                    return PPL398_SetPenColor(DeviceId, R, G, B);
+                case DEVICE_TYPE_ID.PPL401F_DEVICE:
+                    return PPL401F_SetPenColor(DeviceId, R, G, B);
+                case DEVICE_TYPE_ID.PPL501F_DEVICE:
+                    return PPL501F_SetPenColor(DeviceId, R, G, B);
+                case DEVICE_TYPE_ID.PPW300_DEVICE:
+                    return PPW300_SetPenColor(DeviceId, R, G, B);
+                case DEVICE_TYPE_ID.PPNature_DEVICE:
+                    return PPNature_SetPenColor(DeviceId, R, G, B);
+                case DEVICE_TYPE_ID.PPLC700_DEVICE:
+                    return PPLC700_SetPenColor(DeviceId, R, G, B);
+                case DEVICE_TYPE_ID.PPE640_DEVICE:
+                    return PPE640_SetPenColor(DeviceId, R, G, B);
+                default:
+                    return -1;
+            }
         }
 
         /// <summary>
