@@ -210,6 +210,24 @@ namespace GarnoBex
             }
         }
 
+        bool _UseDateInfo = false;
+        /// <summary>
+        /// Puts the date and time under a sent signature.
+        /// </summary>
+        [DataMember]
+        public bool UseDateInfo
+        {
+            get { return _UseDateInfo; }
+            set
+            {
+                if (_UseDateInfo == value)
+                    return;
+
+                _UseDateInfo = value;
+                Notify("UseDateInfo");
+            }
+        }
+
         #region Property Changed      
         public event PropertyChangedEventHandler PropertyChanged;
         protected void Notify(string propName)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Windows;
 using System.Windows.Media;
@@ -90,6 +91,29 @@ namespace GarnoBex
             targetWidth += marginX * 2;
 
             return;
+        }
+
+        /// <summary>
+        /// Draws one line of text in black on white, sized to the text.
+        /// </summary>
+        public static RenderTargetBitmap GetBitmapWithText(string text, string savingPath = null)
+        {
+            FormattedText formattedText = new FormattedText(text, CultureInfo.CurrentCulture, FlowDirection.LeftToRight, new Typeface("Arial"), 20, Brushes.Black, 1.0);
+            int width = (int)Math.Ceiling(formattedText.Width);
+            int height = (int)Math.Ceiling(formattedText.Height);
+
+            RenderTargetBitmap dBitmap = new RenderTargetBitmap(width, height, 96, 96, PixelFormats.Default);
+            DrawingVisual dv = new DrawingVisual();
+            using (DrawingContext dc = dv.RenderOpen())
+            {
+                dc.DrawRectangle(Brushes.White, null, new Rect(new Point(0, 0), new Size(width, height)));
+                dc.DrawText(formattedText, new Point(0, 0));
+            }
+
+            dBitmap.Render(dv);
+
+            // With no margin this only saves the PNG, as the other helpers do.
+            return GetBitmapWithBoundry(0, 0, dBitmap, savingPath);
         }
 
         public static void GetTargetMarginXY(PPSignature.TargetAPId apId, ref int marginX, ref int marginY, string sourceImagePath)
