@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 
@@ -16,7 +15,6 @@ namespace GarnoBex.Tutorial
         /// Hands the page to the binding, which shows or hides the box and the buttons.
         /// </summary>
         private Action<int> setBindingPage;
-        private List<Dot> dots = new List<Dot>();
 
         public TutorialWindow(bool isAdobeSignOnline)
         {
@@ -45,7 +43,6 @@ namespace GarnoBex.Tutorial
                 dot.Width = 10;
                 dot.Height = 10;
                 dot.Margin = new Thickness(4, 0, 4, 0);
-                dots.Add(dot);
                 dotPanel.Children.Add(dot);
             }
 
@@ -61,9 +58,9 @@ namespace GarnoBex.Tutorial
             currentPage = page;
             setBindingPage(page);
             txtContent.Text = GetPageText(page);
-            for (int i = 0; i < dots.Count; i++)
+            for (int i = 0; i < dotPanel.Children.Count; i++)
             {
-                dots[i].IsChecked = (i == page);
+                ((Dot)dotPanel.Children[i]).IsChecked = (i == page);
             }
         }
 
