@@ -228,6 +228,15 @@ namespace GarnoBex
             }
         }
 
+        /// <summary>
+        /// Starts a loaded config from the declared defaults; the file's members then overwrite them.
+        /// </summary>
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            CopyProperties(new AllConfig(), this);
+        }
+
         #region Property Changed      
         public event PropertyChangedEventHandler PropertyChanged;
         protected void Notify(string propName)
@@ -259,13 +268,14 @@ namespace GarnoBex
         public static void Save(AllConfig config)
         {
             //DataContractSerializer
-            StreamWriter sw = new StreamWriter(new FileStream(PPPathManager.UserDataFolder + "\\Setting.dat", FileMode.Create));
+            using (StreamWriter sw = new StreamWriter(new FileStream(PPPathManager.UserDataFolder + "\\Setting.dat", FileMode.Create)))
+            {
+                string xmlString = SerializeToXML(config);
+                sw.WriteLine(xmlString);
 
-            string xmlString = SerializeToXML(config);
-            sw.WriteLine(xmlString);
-
-            sw.Flush();
-            sw.Close();
+                sw.Flush();
+                sw.Close();
+            }
         }
 
         public static void Load(AllConfig target)
@@ -277,10 +287,9 @@ namespace GarnoBex
                 using (StreamReader sr = File.OpenText(settingPath))
                 {
                     string xmlString = sr.ReadToEnd();
-                    // DataContractSerializer builds the object without running constructors or
-                    // field initializers. A member missing from the file therefore comes back as
-                    // 0, false or null instead of the defaults declared above, and CopyProperties
-                    // copies those values onto target as well.
+                    // DataContractSerializer runs no constructors or field initializers, so
+                    // OnDeserializing first sets the defaults declared above; a member missing from
+                    // the file keeps its default.
                     AllConfig storeConfig = DeserializeFromXML<AllConfig>(xmlString);
 
                     // Copying into target, instead of returning the new object, keeps the same

@@ -50,7 +50,7 @@ namespace GarnoBex
                         }
 
                         //Exec from explorer
-                        if (System.IO.File.Exists(FilePath) == true && FilePath.EndsWith(".pdf") == true)
+                        if (System.IO.File.Exists(FilePath) == true && FilePath.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) == true)
                         {
                             String defaultResolutionFilePath = FilePath;
                             // The terminator is counted in cbData, so "a.pdf" becomes 6 UTF-16
@@ -90,7 +90,7 @@ namespace GarnoBex
             {
                 // A later matching argument overwrites an earlier one, so the last existing PDF
                 // wins.
-                if (System.IO.File.Exists(s) == true && s.EndsWith(".pdf") == true)
+                if (System.IO.File.Exists(s) == true && s.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) == true)
                 {
                     argsFilePath = s;
                 }

@@ -56,9 +56,11 @@ namespace GarnoBex
                 pngImage.Frames.Add(BitmapFrame.Create(stackedBitmap));
                 try
                 {
-                    FileStream fileStream = System.IO.File.Open(savingPath, System.IO.FileMode.Create);
-                    pngImage.Save(fileStream);
-                    fileStream.Close();
+                    using (FileStream fileStream = System.IO.File.Open(savingPath, System.IO.FileMode.Create))
+                    {
+                        pngImage.Save(fileStream);
+                        fileStream.Close();
+                    }
                 }
                 catch (Exception)
                 {
@@ -211,9 +213,11 @@ namespace GarnoBex
                  pngImage.Frames.Add(BitmapFrame.Create(dBitmap));
                  try
                  {
-                     FileStream fileStream = System.IO.File.Open(savingPath, System.IO.FileMode.Create);
-                     pngImage.Save(fileStream);
-                     fileStream.Close();
+                     using (FileStream fileStream = System.IO.File.Open(savingPath, System.IO.FileMode.Create))
+                     {
+                         pngImage.Save(fileStream);
+                         fileStream.Close();
+                     }
                  }
                  catch (Exception)
                  {
@@ -259,9 +263,11 @@ namespace GarnoBex
                  pngImage.Frames.Add(BitmapFrame.Create(dBitmap));
                  try
                  {
-                     FileStream fileStream = System.IO.File.Open(savingPath, System.IO.FileMode.Create);
-                     pngImage.Save(fileStream);
-                     fileStream.Close();
+                     using (FileStream fileStream = System.IO.File.Open(savingPath, System.IO.FileMode.Create))
+                     {
+                         pngImage.Save(fileStream);
+                         fileStream.Close();
+                     }
                  }
                  catch (Exception)
                  {

@@ -122,7 +122,7 @@ namespace GarnoBex
         [DllImport(PPSignToolSDK, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true)]
         public static extern int PPW300_SignatureStatusCallback(DEVICE_TYPE_ID deviceID, [MarshalAs(UnmanagedType.FunctionPtr)]NOTIFYSIGNSTATUS pStatus);
 
-        [DllImport(PPSignToolSDK, CharSet = CharSet.Ansi)]
+        [DllImport(PPSignToolSDK, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
         public static extern Int64 PPW300_RealTimeSignatureDataCallback(DEVICE_TYPE_ID deviceID, [MarshalAs(UnmanagedType.FunctionPtr)]NOTIFYREALTIMESIGNDATA pfnRealTimeSignDataCallback);
 
         [DllImport(PPSignToolSDK, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, ExactSpelling = true)]
@@ -149,7 +149,7 @@ namespace GarnoBex
         [DllImport(PPSignToolSDK, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Unicode, ExactSpelling = true)]
         public static extern int PPL500_SignatureStatusCallback(DEVICE_TYPE_ID deviceID, [MarshalAs(UnmanagedType.FunctionPtr)]NOTIFYSIGNSTATUS pStatus);
 
-        [DllImport(PPSignToolSDK, CharSet = CharSet.Ansi)]
+        [DllImport(PPSignToolSDK, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
         public static extern Int64 PPL500_RealTimeSignatureDataCallback(DEVICE_TYPE_ID deviceID, [MarshalAs(UnmanagedType.FunctionPtr)]NOTIFYREALTIMESIGNDATA pfnRealTimeSignDataCallback);
 
         [DllImport(PPSignToolSDK, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, ExactSpelling = true)]
